@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Security.Cryptography;
+
+namespace torrelio.Tools.Cryptography
+{
+    public static class CCipher
+    {
+        private static readonly byte[] sepCode = Encoding.ASCII.GetBytes("CIPHER_SALT_PLACEHOLDER");
+
+        public static byte[] Encrypt(byte[] clearData, byte[] Key, byte[] IV)
+        {
+            MemoryStream ms = new MemoryStream();
+            Rijndael alg = Rijndael.Create();
+            alg.Key = Key;
+            alg.IV = IV;
+            CryptoStream cs = new CryptoStream(ms,
+                alg.CreateEncryptor(), CryptoStreamMode.Write);
+            cs.Write(clearData, 0, clearData.Length);
+            cs.Close();
+            byte[] encryptedData = ms.ToArray();
+            return encryptedData;
+        }
+
+        public static string Encrypt(string clearText, string Password)
+        {
+            byte[] clearBytes =
+              System.Text.Encoding.Unicode.GetBytes(clearText);
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
+                CCipher.sepCode);
+            byte[] encryptedData = Encrypt(clearBytes,
+                pdb.GetBytes(32), pdb.GetBytes(16));
+            return Convert.ToBase64String(encryptedData);
+        }
+
+        public static byte[] Encrypt(byte[] clearData, string Password)
+        {
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
+                CCipher.sepCode);
+            return Encrypt(clearData, pdb.GetBytes(32), pdb.GetBytes(16));
+        }
+
+        public static void Encrypt(string fileIn,
+            string fileOut, string Password)
+        {
+
+            // First we are going to open the file streams
+            FileStream fsIn = new FileStream(fileIn,
+                FileMode.Open, FileAccess.Read);
+            FileStream fsOut = new FileStream(fileOut,
+                FileMode.OpenOrCreate, FileAccess.Write);
+
+            // Then we are going to derive a Key and an IV from the
+            // Password and create an algorithm
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
+                CCipher.sepCode);
+
+            Rijndael alg = Rijndael.Create();
+            alg.Key = pdb.GetBytes(32);
+            alg.IV = pdb.GetBytes(16);
+
+            CryptoStream cs = new CryptoStream(fsOut,
+                alg.CreateEncryptor(), CryptoStreamMode.Write);
+
+            int bufferLen = 4096;
+            byte[] buffer = new byte[bufferLen];
+            int bytesRead;
+
+            do
+            {
+                // read a chunk of data from the input file
+                bytesRead = fsIn.Read(buffer, 0, bufferLen);
+
+                // encrypt it
+                cs.Write(buffer, 0, bytesRead);
+
+            } while (bytesRead != 0);
+
+            // close everything
+            cs.Close(); // this will also close the unrelying fsOut stream
+            fsIn.Close();
+
+        }
+
+        public static byte[] Decrypt(byte[] cipherData, byte[] Key, byte[] IV)
+        {
+            MemoryStream ms = new MemoryStream();
+            Rijndael alg = Rijndael.Create();
+            alg.Key = Key;
+            alg.IV = IV;
+            CryptoStream cs = new CryptoStream(ms,
+                alg.CreateDecryptor(), CryptoStreamMode.Write);
+            cs.Write(cipherData, 0, cipherData.Length);
+            cs.Close();
+            byte[] decryptedData = ms.ToArray();
+            return decryptedData;
+        }
+
+        public static string Decrypt(string cipherText, string Password)
+        {
+            byte[] cipherBytes = Convert.FromBase64String(cipherText);
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
+                CCipher.sepCode);
+            byte[] decryptedData = Decrypt(cipherBytes,
+                pdb.GetBytes(32), pdb.GetBytes(16));
+            return System.Text.Encoding.Unicode.GetString(decryptedData);
+        }
+
+        public static byte[] Decrypt(byte[] cipherData, string Password)
+        {
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
+                CCipher.sepCode);
+            return Decrypt(cipherData, pdb.GetBytes(32), pdb.GetBytes(16));
+        }
+
+
+
+        public static void Decrypt(string fileIn,
+            string fileOut, string Password)
+        {
+
+            // First we are going to open the file streams
+            FileStream fsIn = new FileStream(fileIn,
+                FileMode.Open, FileAccess.Read);
+            FileStream fsOut = new FileStream(fileOut,
+                FileMode.OpenOrCreate, FileAccess.Write);
+
+            // Then we are going to derive a Key and an IV from the
+            // Password and create an algorithm
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
+                CCipher.sepCode);
+
+            Rijndael alg = Rijndael.Create();
+            alg.Key = pdb.GetBytes(32);
+            alg.IV = pdb.GetBytes(16);
+
+            CryptoStream cs = new CryptoStream(fsOut,
+                alg.CreateDecryptor(), CryptoStreamMode.Write);
+
+            int bufferLen = 4096;
+            byte[] buffer = new byte[bufferLen];
+            int bytesRead;
+
+            do
+            {
+                // read a chunk of data from the input file
+                bytesRead = fsIn.Read(buffer, 0, bufferLen);
+
+                // decrypt it
+                cs.Write(buffer, 0, bytesRead);
+
+            } while (bytesRead != 0);
+
+            // close everything
+            cs.Close(); // this will also close the unrelying fsOut stream
+            fsIn.Close();
+
+
+        }
+    }
+}
