@@ -39,12 +39,14 @@ namespace torrelio.Tools.Tests
         }
 
         [Fact]
-        public void FileRoundTripWithPassword()
+        public void FileRoundTripWithPasswordReplacesLongerOutputFiles()
         {
             string fileIn = Path.GetTempFileName(), fileEnc = Path.GetTempFileName(), fileDec = Path.GetTempFileName();
             try
             {
                 File.WriteAllBytes(fileIn, clearData);
+                File.WriteAllBytes(fileEnc, new byte[5000]);
+                File.WriteAllBytes(fileDec, new byte[5000]);
                 CCipher.Encrypt(fileIn, fileEnc, "secret");
                 Assert.NotEqual(clearData, File.ReadAllBytes(fileEnc));
                 CCipher.Decrypt(fileEnc, fileDec, "secret");

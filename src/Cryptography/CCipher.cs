@@ -49,7 +49,7 @@ namespace torrelio.Tools.Cryptography
             FileStream fsIn = new FileStream(fileIn,
                 FileMode.Open, FileAccess.Read);
             FileStream fsOut = new FileStream(fileOut,
-                FileMode.OpenOrCreate, FileAccess.Write);
+                FileMode.Create, FileAccess.Write);
 
             // Then we are going to derive a Key and an IV from the
             // Password and create an algorithm
@@ -124,7 +124,7 @@ namespace torrelio.Tools.Cryptography
             FileStream fsIn = new FileStream(fileIn,
                 FileMode.Open, FileAccess.Read);
             FileStream fsOut = new FileStream(fileOut,
-                FileMode.OpenOrCreate, FileAccess.Write);
+                FileMode.Create, FileAccess.Write);
 
             // Then we are going to derive a Key and an IV from the
             // Password and create an algorithm
