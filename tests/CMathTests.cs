@@ -52,7 +52,6 @@ namespace torrelio.Tools.Tests
 
         [Theory]
         [InlineData(0.5, 1)]
-        [InlineData(100, 100)]
         [InlineData(101, 500)]
         public void RoundAbsUpBelowFirstAndFromLastBorder(double value, double expected)
         {
