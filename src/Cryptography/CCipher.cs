@@ -46,9 +46,9 @@ namespace torrelio.Tools.Cryptography
         {
 
             // First we are going to open the file streams
-            FileStream fsIn = new FileStream(fileIn,
+            using FileStream fsIn = new FileStream(fileIn,
                 FileMode.Open, FileAccess.Read);
-            FileStream fsOut = new FileStream(fileOut,
+            using FileStream fsOut = new FileStream(fileOut,
                 FileMode.Create, FileAccess.Write);
 
             // Then we are going to derive a Key and an IV from the
@@ -121,9 +121,9 @@ namespace torrelio.Tools.Cryptography
         {
 
             // First we are going to open the file streams
-            FileStream fsIn = new FileStream(fileIn,
+            using FileStream fsIn = new FileStream(fileIn,
                 FileMode.Open, FileAccess.Read);
-            FileStream fsOut = new FileStream(fileOut,
+            using FileStream fsOut = new FileStream(fileOut,
                 FileMode.Create, FileAccess.Write);
 
             // Then we are going to derive a Key and an IV from the
