@@ -7,7 +7,7 @@ namespace torrelio.Tools.Cryptography
 {
     public static class CCipher
     {
-        private static readonly byte[] sepCode = Encoding.ASCII.GetBytes("CIPHER_SALT_PLACEHOLDER");
+        private static readonly byte[] salt = Encoding.ASCII.GetBytes("CIPHER_SALT_PLACEHOLDER");
 
         public static byte[] Encrypt(byte[] clearData, byte[] Key, byte[] IV)
         {
@@ -28,7 +28,7 @@ namespace torrelio.Tools.Cryptography
             byte[] clearBytes =
               System.Text.Encoding.Unicode.GetBytes(clearText);
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
-                CCipher.sepCode);
+                CCipher.salt);
             byte[] encryptedData = Encrypt(clearBytes,
                 pdb.GetBytes(32), pdb.GetBytes(16));
             return Convert.ToBase64String(encryptedData);
@@ -37,7 +37,7 @@ namespace torrelio.Tools.Cryptography
         public static byte[] Encrypt(byte[] clearData, string Password)
         {
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
-                CCipher.sepCode);
+                CCipher.salt);
             return Encrypt(clearData, pdb.GetBytes(32), pdb.GetBytes(16));
         }
 
@@ -54,7 +54,7 @@ namespace torrelio.Tools.Cryptography
             // Then we are going to derive a Key and an IV from the
             // Password and create an algorithm
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
-                CCipher.sepCode);
+                CCipher.salt);
 
             Rijndael alg = Rijndael.Create();
             alg.Key = pdb.GetBytes(32);
@@ -101,7 +101,7 @@ namespace torrelio.Tools.Cryptography
         {
             byte[] cipherBytes = Convert.FromBase64String(cipherText);
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
-                CCipher.sepCode);
+                CCipher.salt);
             byte[] decryptedData = Decrypt(cipherBytes,
                 pdb.GetBytes(32), pdb.GetBytes(16));
             return System.Text.Encoding.Unicode.GetString(decryptedData);
@@ -110,7 +110,7 @@ namespace torrelio.Tools.Cryptography
         public static byte[] Decrypt(byte[] cipherData, string Password)
         {
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
-                CCipher.sepCode);
+                CCipher.salt);
             return Decrypt(cipherData, pdb.GetBytes(32), pdb.GetBytes(16));
         }
 
@@ -129,7 +129,7 @@ namespace torrelio.Tools.Cryptography
             // Then we are going to derive a Key and an IV from the
             // Password and create an algorithm
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password,
-                CCipher.sepCode);
+                CCipher.salt);
 
             Rijndael alg = Rijndael.Create();
             alg.Key = pdb.GetBytes(32);
