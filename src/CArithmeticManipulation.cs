@@ -111,7 +111,7 @@ namespace torrelio.Tools
             iLen = byBuf.Length;
             for (i = 0; i < (iLen); i++)
             {
-                iTmp = (UInt32)((UInt32)byBuf[i]);
+                iTmp = byBuf[i];
                 if ((iTmp >= (UInt32)'0') && (iTmp <= (UInt32)'9'))
                     iTmp -= (UInt32)'0';
                 else if ((iTmp >= (UInt32)'A') && (iTmp <= (UInt32)'F'))
